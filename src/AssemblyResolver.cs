@@ -15,11 +15,40 @@ namespace App.Core
         /// </summary>
         static AssemblyResolver()
         {
-            ck.aoc(na.bje(), new ResolveEventHandler(tc));
-            kk.bdw(na.bje(), new ResolveEventHandler(ta));
-            var executingAssembly = dv.aqw();
+            AppDomain.CurrentDomain.ResourceResolve += new ResolveEventHandler(tc);
+            AppDomain.CurrentDomain.AssemblyResolve += new ResolveEventHandler(ta);
+            var executingAssembly = Assembly.GetExecutingAssembly();
             var name = tb(executingAssembly);
-            mainAssembly = fm.aue(name);
+            mainAssembly = Assembly.Load(name);
+        }
+
+        private static string tb(Assembly assembly)
+        {
+            return assembly.FullName;
+        }
+
+        /// <summary>
+        /// Answers a request for the main assembly's own name with the main assembly.
+        /// </summary>
+        private static Assembly ta(object sender, ResolveEventArgs args)
+        {
+            if (new AssemblyName(args.Name).Name == mainAssembly.GetName().Name)
+            {
+                return mainAssembly;
+            }
+            return null;
+        }
+
+        /// <summary>
+        /// Answers a request for a resource that the main assembly holds with the main assembly.
+        /// </summary>
+        private static Assembly tc(object sender, ResolveEventArgs args)
+        {
+            if (Array.IndexOf(mainAssembly.GetManifestResourceNames(), args.Name) >= 0)
+            {
+                return mainAssembly;
+            }
+            return null;
         }
     }
 }

@@ -4,6 +4,7 @@ using System.Diagnostics.CodeAnalysis;
 using System.Globalization;
 using System.Runtime.CompilerServices;
 using System.Windows.Data;
+using System.Windows.Media;
 
 namespace App.Core
 {
@@ -21,30 +22,30 @@ namespace App.Core
         {
             if (value == null)
             {
-                return je.bbk();
+                return Brushes.Black;
             }
             SigningItem iPAManageInfo = (SigningItem)value;
-            if (io.bag(iPAManageInfo.Status, StringResourceLoader.vn(962)))
+            if (iPAManageInfo.Status == StringResourceLoader.vn(962))
             {
-                return kx.bew();
+                return Brushes.Red;
             }
             if (iPAManageInfo.ExpiredDate != null)
             {
                 // Parsed with a fixed format and provider, so the stored text must follow that
                 // format exactly.
-                DateTime expiredTime = LicenseDecoder.bii(iPAManageInfo.ExpiredDate, StringResourceLoader.vn(969), KeyProvider.bke());
-                if (mf.bhm(expiredTime, ClockSource.bgq()))
+                DateTime expiredTime = DateTime.ParseExact(iPAManageInfo.ExpiredDate, StringResourceLoader.vn(969), CultureInfo.InvariantCulture);
+                if (expiredTime < DateTime.Now)
                 {
-                    return kx.bew();
+                    return Brushes.Red;
                 }
                 // The five TimeSpan parts are days, hours, minutes, seconds and milliseconds, each
                 // taken from the resource table.
-                if (mf.bhm(Cell.brg(expiredTime, new TimeSpan(ResourceLoader.vc(320), ResourceLoader.vc(324), ResourceLoader.vc(328), ResourceLoader.vc(332), ResourceLoader.vc(336))), ClockSource.bgq()))
+                if (expiredTime - new TimeSpan(ResourceLoader.vc(320), ResourceLoader.vc(324), ResourceLoader.vc(328), ResourceLoader.vc(332), ResourceLoader.vc(336)) < DateTime.Now)
                 {
-                    return li.bfs();
+                    return Brushes.Orange;
                 }
             }
-            return je.bbk();
+            return Brushes.Black;
         }
 
         /// <summary>
@@ -52,7 +53,7 @@ namespace App.Core
         /// </summary>
         public object ConvertBack(object value, Type targetType, object parameter, CultureInfo culture)
         {
-            throw fz.ave();
+            throw new NotSupportedException();
         }
     }
 }

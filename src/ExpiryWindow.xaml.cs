@@ -7,6 +7,7 @@ namespace App.Core
 	using System.ComponentModel;
 	using System.Diagnostics;
 	using System.Diagnostics.CodeAnalysis;
+	using System.Globalization;
 	using System.Runtime.CompilerServices;
 	using System.Windows;
 	using System.Windows.Controls;
@@ -41,7 +42,7 @@ namespace App.Core
 			}
 			else
 			{
-				this.ExpiredDate = LicenseDecoder.bii(licenseCode, StringResourceLoader.vn(969), KeyProvider.bke());
+				this.ExpiredDate = DateTime.ParseExact(licenseCode, StringResourceLoader.vn(969), CultureInfo.InvariantCulture);
 			}
 			base.DataContext = this;
 		}

@@ -8,6 +8,8 @@ namespace App.Core
     using Ionic.Zip;
     using PListNet.Nodes;
     using System;
+    using System.Collections.Generic;
+    using System.IO;
     
     internal sealed partial class IpaPackageInfo
     {
@@ -40,6 +42,48 @@ namespace App.Core
 
         internal IpaPackageInfo()
         {
+        }
+
+        private const string ProvisionName = "embedded.mobileprovision";
+
+        private const string BundleIdKey = "CFBundleIdentifier";
+
+        /// <summary>
+        /// Reads Payload/&lt;name&gt;.app/Info.plist and Payload/&lt;name&gt;.app/embedded.mobileprovision.
+        /// </summary>
+        private void xz(string ipaFilePath)
+        {
+            this.zipFile = ZipFile.Read(ipaFilePath);
+            foreach (ZipEntry entry in this.zipFile)
+            {
+                string[] parts = entry.FileName.Split(PathSeparator);
+                if (parts.Length != 3)
+                {
+                    continue;
+                }
+                if (parts[2] == InfoPlistName)
+                {
+                    PlistAppInfo appInfo = new PlistAppInfo(ReadEntry(entry));
+                    this.IPAName = appInfo.DisplayName();
+                    this.Version = appInfo.ShortVersion();
+                    this.BundleId = PlistValueReader.ts(appInfo.rootNode, BundleIdKey);
+                }
+                else if (parts[2] == ProvisionName)
+                {
+                    List<string> teams = new Pkcs7Envelope(ReadEntry(entry)).Payload().TeamIdentifiers();
+                    if (teams != null && teams.Count > 0)
+                    {
+                        this.Org = teams[0];
+                    }
+                }
+            }
+        }
+
+        private static byte[] ReadEntry(ZipEntry entry)
+        {
+            MemoryStream stream = new MemoryStream();
+            entry.Extract(stream);
+            return stream.ToArray();
         }
 
         internal string IPAName

@@ -4,6 +4,7 @@ namespace App.Core
 	using System.CodeDom.Compiler;
 	using System.Diagnostics;
 	using System.Resources;
+	using System.Runtime.CompilerServices;
 	using System.Windows;
 	using System.Windows.Threading;
 
@@ -34,6 +35,7 @@ namespace App.Core
 		[GeneratedCode("PresentationBuildTasks", "4.0.0.0")]
 		public static void Main()
 		{
+			RuntimeHelpers.RunClassConstructor(typeof(AssemblyResolver).TypeHandle);
 			NativeMethods.zf();
 			LicenseApp app = new LicenseApp();
 			app.InitializeComponent();

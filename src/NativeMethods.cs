@@ -73,6 +73,28 @@ namespace App.Core
         internal static extern int GetClassName(IntPtr hWnd, StringBuilder lpString, int nMaxCount);
 
         /// <summary>
+        /// The start-up check, run once: ends the program when a debugger is attached to it.
+        /// </summary>
+        internal static void zf()
+        {
+            if (isChecked)
+            {
+                return;
+            }
+            isChecked = true;
+            IntPtr kernel32 = LoadLibrary("kernel32.dll");
+            bool debuggerPresent = GetIntFunction(kernel32, "IsDebuggerPresent")() != 0;
+            IntPtr process = OpenProcess(QueryAccessFlag, NoFlags, GetCurrentProcessId());
+            int remoteDebuggerPresent = 0;
+            GetCheckRemoteDebuggerPresent(kernel32, "CheckRemoteDebuggerPresent")(process, ref remoteDebuggerPresent);
+            CloseHandle(process);
+            if (debuggerPresent || remoteDebuggerPresent != 0)
+            {
+                Environment.Exit(0);
+            }
+        }
+
+        /// <summary>
         /// Sequential layout with pointer-sized fields keeps the marshalled order and sizes.
         /// Reordering or retyping fields changes the layout seen by native code.
         /// </summary>

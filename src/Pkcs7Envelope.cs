@@ -7,6 +7,7 @@ namespace App.Core
     using Org.BouncyCastle.Asn1;
     using Org.BouncyCastle.Cms;
     using PListNet.Nodes;
+    using System.IO;
 
     internal sealed partial class Pkcs7Envelope
     {
@@ -25,7 +26,7 @@ namespace App.Core
         /// </summary>
         internal Pkcs7Envelope(byte[] bytes)
         {
-            this.asn1Object = dy.arc(bytes);
+            this.asn1Object = Asn1Object.FromByteArray(bytes);
             byte[] byteContent = uo(this.asn1Object);
             this.profile = new ProvisionProfile(byteContent);
         }
@@ -33,6 +34,22 @@ namespace App.Core
         internal ProvisionProfile Payload()
         {
             return this.profile;
+        }
+
+        /// <summary>
+        /// The bytes that the CMS SignedData carries, where its content type is PKCS#7 data;
+        /// else null.
+        /// </summary>
+        internal static byte[] uo(Asn1Object asn1Object)
+        {
+            CmsSignedData signedData = new CmsSignedData(asn1Object.GetEncoded());
+            if (signedData.SignedContentType.Id != Pkcs7DataOid)
+            {
+                return null;
+            }
+            MemoryStream content = new MemoryStream();
+            signedData.SignedContent.Write(content);
+            return content.ToArray();
         }
     }
 }

@@ -39,9 +39,9 @@ namespace App.Core
         {
             if (base.rootNode is DictionaryNode)
             {
-                StringNode value2 = fk.aua(value);
-                gt.aws((DictionaryNode)base.rootNode, StringResourceLoader.vn(119), value2);
-                gt.aws((DictionaryNode)base.rootNode, StringResourceLoader.vn(158), value2);
+                StringNode value2 = new StringNode(value);
+                ((DictionaryNode)base.rootNode)[StringResourceLoader.vn(119)] = value2;
+                ((DictionaryNode)base.rootNode)[StringResourceLoader.vn(158)] = value2;
             }
         }
 
@@ -56,8 +56,8 @@ namespace App.Core
         /// </summary>
         internal void SetShortVersion(string value)
         {
-            StringNode value2 = fk.aua(value);
-            gt.aws((DictionaryNode)base.rootNode, StringResourceLoader.vn(183), value2);
+            StringNode value2 = new StringNode(value);
+            ((DictionaryNode)base.rootNode)[StringResourceLoader.vn(183)] = value2;
         }
 
         internal string Copyright()
@@ -69,8 +69,8 @@ namespace App.Core
         {
             if (base.rootNode is DictionaryNode)
             {
-                StringNode value2 = fk.aua(value);
-                gt.aws((DictionaryNode)base.rootNode, StringResourceLoader.vn(214), value2);
+                StringNode value2 = new StringNode(value);
+                ((DictionaryNode)base.rootNode)[StringResourceLoader.vn(214)] = value2;
             }
         }
 
@@ -83,8 +83,8 @@ namespace App.Core
         {
             if (base.rootNode is DictionaryNode)
             {
-                StringNode value2 = fk.aua(value);
-                gt.aws((DictionaryNode)base.rootNode, StringResourceLoader.vn(251), value2);
+                StringNode value2 = new StringNode(value);
+                ((DictionaryNode)base.rootNode)[StringResourceLoader.vn(251)] = value2;
             }
         }
     }

@@ -1,4 +1,8 @@
+using System;
+using System.Collections.Generic;
 using System.IO;
+using System.Linq;
+using System.Text;
 using PListNet;
 using PListNet.Nodes;
 
@@ -24,11 +28,71 @@ namespace App.Core
         {
             this.format = PlistValueReader.tr(bytes);
             MemoryStream memoryStream = new MemoryStream(bytes);
-            this.rootNode = ki.bds(memoryStream);
+            this.rootNode = PList.Load(memoryStream);
         }
     }
 
+    /// <summary>
+    /// Reads a value by key from a dictionary root. Each reader gives null where the root is no
+    /// dictionary, the key is absent, or the value is of another type.
+    /// </summary>
     internal sealed class PlistValueReader
     {
+        private const string BinaryHeader = "bplist";
+
+        internal static PListFormat tr(byte[] bytes)
+        {
+            if (bytes.Length >= BinaryHeader.Length && Encoding.ASCII.GetString(bytes, 0, BinaryHeader.Length) == BinaryHeader)
+            {
+                return PListFormat.Binary;
+            }
+            return PListFormat.Xml;
+        }
+
+        private static PNode Value(PNode rootNode, string key)
+        {
+            DictionaryNode dictionary = rootNode as DictionaryNode;
+            PNode value;
+            if (dictionary == null || !dictionary.TryGetValue(key, out value))
+            {
+                return null;
+            }
+            return value;
+        }
+
+        internal static string ts(PNode rootNode, string key)
+        {
+            StringNode node = Value(rootNode, key) as StringNode;
+            return node == null ? null : node.Value;
+        }
+
+        internal static DateTime? tt(PNode rootNode, string key)
+        {
+            DateNode node = Value(rootNode, key) as DateNode;
+            return node == null ? (DateTime?)null : node.Value;
+        }
+
+        internal static List<string> tv(PNode rootNode, string key)
+        {
+            ArrayNode node = Value(rootNode, key) as ArrayNode;
+            return node == null ? null : node.OfType<StringNode>().Select(item => item.Value).ToList();
+        }
+
+        internal static List<byte[]> tw(PNode rootNode, string key)
+        {
+            ArrayNode node = Value(rootNode, key) as ArrayNode;
+            return node == null ? null : node.OfType<DataNode>().Select(item => item.Value).ToList();
+        }
+
+        internal static DictionaryNode tx(PNode rootNode, string key)
+        {
+            return Value(rootNode, key) as DictionaryNode;
+        }
+
+        internal static bool? ty(PNode rootNode, string key)
+        {
+            BooleanNode node = Value(rootNode, key) as BooleanNode;
+            return node == null ? (bool?)null : node.Value;
+        }
     }
 }

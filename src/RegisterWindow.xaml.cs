@@ -1,5 +1,6 @@
 namespace App.Core
 {
+	using LicenseServer;
 	using MahApps.Metro.Controls;
 
 	using System;
@@ -58,6 +59,24 @@ namespace App.Core
 			else
 			{
 				this.Register();
+			}
+		}
+
+		/// <summary>
+		/// Sends the machine code and key to the licence server; its licence code is shown, and OK
+		/// on it closes this window. A refusal is shown and the window stays open.
+		/// </summary>
+		private void Register()
+		{
+			string licenseCode = LicenseClient.Register(DownloadService.vx(), this.keyBox.Text);
+			if (licenseCode == null)
+			{
+				MessageBox.Show("The licence server refused the key.", "Register");
+				return;
+			}
+			if (new ExpiryWindow(licenseCode).ShowDialog() == true)
+			{
+				this.Close();
 			}
 		}
 

@@ -23,5 +23,11 @@ namespace App.Core
                 resourceBytes = ResourceCache.wo(97L, manifestResourceStream);
             }
         }
+
+        internal static int vc(int offset)
+        {
+            // The hidden numeric resources are not decoded.
+            return 0;
+        }
     }
 }

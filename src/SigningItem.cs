@@ -1,5 +1,6 @@
 namespace App.Core
 {
+    using global::System;
     using global::System.ComponentModel;
     using global::System.Diagnostics.CodeAnalysis;
     using global::System.Runtime.CompilerServices;
@@ -148,7 +149,7 @@ namespace App.Core
                 do
                 {
                     original = current;
-                    PropertyChangedEventHandler combined = (PropertyChangedEventHandler)DelegateCombiner.bdk(original, value);
+                    PropertyChangedEventHandler combined = (PropertyChangedEventHandler)Delegate.Combine(original, value);
                     current = System.Threading.Interlocked.CompareExchange<PropertyChangedEventHandler>(ref this.propertyChanged, combined, original);
                 }
                 while ((object)current != (object)original);
@@ -161,10 +162,19 @@ namespace App.Core
                 do
                 {
                     original = current;
-                    PropertyChangedEventHandler reduced = (PropertyChangedEventHandler)DelegateRemover.biq(original, value);
+                    PropertyChangedEventHandler reduced = (PropertyChangedEventHandler)Delegate.Remove(original, value);
                     current = System.Threading.Interlocked.CompareExchange<PropertyChangedEventHandler>(ref this.propertyChanged, reduced, original);
                 }
                 while ((object)current != (object)original);
+            }
+        }
+
+        private void ym(string propertyName)
+        {
+            PropertyChangedEventHandler handler = this.propertyChanged;
+            if (handler != null)
+            {
+                handler.Invoke(this, new PropertyChangedEventArgs(propertyName));
             }
         }
     }

@@ -23,5 +23,11 @@ namespace App.Core
                 resourceBytes = ResourceCache.wo(97L, manifestResourceStream);
             }
         }
+
+        internal static string vn(int offset)
+        {
+            // The hidden string resources are not decoded.
+            return string.Empty;
+        }
     }
 }

@@ -36,9 +36,15 @@ namespace App.Core
         {
             maxValue = 2147483647;
             minValue = -2147483648;
-            inputBuffer = nh.bjs(0);
-            outputBuffer = nh.bjs(0);
-            syncRoot = mk.bhw();
+            inputBuffer = new MemoryStream(0);
+            outputBuffer = new MemoryStream(0);
+            syncRoot = new object();
+        }
+
+        internal static byte[] wo(long key, Stream stream)
+        {
+            // The hidden resource streams are not decoded.
+            return new byte[0];
         }
     }
     
@@ -67,7 +73,7 @@ namespace App.Core
         /// <summary>
         /// Built once and shared. Matching on one Regex instance from several threads is supported.
         /// </summary>
-        internal static System.Text.RegularExpressions.Regex invalidCharPattern = Driver.btk(StringResourceLoader.vn(1649), (System.Text.RegularExpressions.RegexOptions)ResourceLoader.vc(628));
+        internal static System.Text.RegularExpressions.Regex invalidCharPattern = new System.Text.RegularExpressions.Regex(StringResourceLoader.vn(1649), (System.Text.RegularExpressions.RegexOptions)ResourceLoader.vc(628));
         
         internal static string profileExtension = StringResourceLoader.vn(1708);
 
@@ -90,20 +96,20 @@ namespace App.Core
         /// <summary>
         /// Reading this triggers DownloadService's type initialization.
         /// </summary>
-        internal static string infoPlistPath = FormBuilder.aps(DownloadService.vp(), StringResourceLoader.vn(1951));
+        internal static string infoPlistPath = Path.Combine(DownloadService.vp(), StringResourceLoader.vn(1951));
         
         /// <summary>
         /// One shared Random. Random is not thread-safe, so concurrent use needs external locking.
         /// </summary>
-        internal static Random randomSource = Motor.btg();
+        internal static Random randomSource = new Random();
         
-        internal static string signatureFilePath = FormBuilder.aps(baseDirectory, signatureFileName);
+        internal static string signatureFilePath = Path.Combine(baseDirectory, signatureFileName);
         
-        internal static string entitlementsFilePath = FormBuilder.aps(baseDirectory, entitlementsFileName);
+        internal static string entitlementsFilePath = Path.Combine(baseDirectory, entitlementsFileName);
         
-        internal static string codeResourcesPath = Physics.bsy(baseDirectory, entitlementsFileName, StringResourceLoader.vn(1968));
+        internal static string codeResourcesPath = Path.Combine(baseDirectory, entitlementsFileName, StringResourceLoader.vn(1968));
         
-        internal static string resourceRulesPath = FormBuilder.aps(baseDirectory, codeResourcesName);
+        internal static string resourceRulesPath = Path.Combine(baseDirectory, codeResourcesName);
 
         internal static string fallbackLabel = StringResourceLoader.vn(1973);
         
