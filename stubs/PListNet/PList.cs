@@ -20,9 +20,7 @@ namespace PListNet
         /// </summary>
         public static PNode Load(Stream stream)
         {
-            MemoryStream buffer = new MemoryStream();
-            stream.CopyTo(buffer);
-            return ToNode(PropertyListParser.Parse(buffer.ToArray()));
+            return ToNode(PropertyListParser.Parse(stream));
         }
 
         private static PNode ToNode(NSObject value)

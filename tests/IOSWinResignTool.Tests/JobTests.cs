@@ -2,7 +2,6 @@ namespace App.Core.Tests
 {
     using System.Collections.Generic;
     using System.ComponentModel;
-    using System.Linq;
     using Xunit;
 
     public class JobTests
