@@ -15,14 +15,12 @@ namespace App.Core
         /// </summary>
         static AssemblyResolver()
         {
-            AppDomain.CurrentDomain.ResourceResolve += new ResolveEventHandler(tc);
-            AppDomain.CurrentDomain.AssemblyResolve += new ResolveEventHandler(ta);
-            var executingAssembly = Assembly.GetExecutingAssembly();
-            var name = tb(executingAssembly);
-            mainAssembly = Assembly.Load(name);
+            AppDomain.CurrentDomain.ResourceResolve += new ResolveEventHandler(OnResourceResolve);
+            AppDomain.CurrentDomain.AssemblyResolve += new ResolveEventHandler(OnAssemblyResolve);
+            mainAssembly = Assembly.Load(FullName(Assembly.GetExecutingAssembly()));
         }
 
-        private static string tb(Assembly assembly)
+        private static string FullName(Assembly assembly)
         {
             return assembly.FullName;
         }
@@ -30,7 +28,7 @@ namespace App.Core
         /// <summary>
         /// Answers a request for the main assembly's own name with the main assembly.
         /// </summary>
-        private static Assembly ta(object sender, ResolveEventArgs args)
+        private static Assembly OnAssemblyResolve(object sender, ResolveEventArgs args)
         {
             if (new AssemblyName(args.Name).Name == mainAssembly.GetName().Name)
             {
@@ -42,7 +40,7 @@ namespace App.Core
         /// <summary>
         /// Answers a request for a resource that the main assembly holds with the main assembly.
         /// </summary>
-        private static Assembly tc(object sender, ResolveEventArgs args)
+        private static Assembly OnResourceResolve(object sender, ResolveEventArgs args)
         {
             if (Array.IndexOf(mainAssembly.GetManifestResourceNames(), args.Name) >= 0)
             {
