@@ -66,7 +66,7 @@ namespace App.Core
                     PlistAppInfo appInfo = new PlistAppInfo(ReadEntry(entry));
                     this.IPAName = appInfo.DisplayName();
                     this.Version = appInfo.ShortVersion();
-                    this.BundleId = PlistValueReader.ts(appInfo.rootNode, BundleIdKey);
+                    this.BundleId = PlistValueReader.GetString(appInfo.rootNode, BundleIdKey);
                 }
                 else if (parts[2] == ProvisionName)
                 {

@@ -15,7 +15,7 @@ namespace App.Core
 
         internal string ExecutableName()
         {
-            return PlistValueReader.ts(base.rootNode, StringResourceLoader.vn(82));
+            return PlistValueReader.GetString(base.rootNode, StringResourceLoader.vn(82));
         }
 
         /// <summary>
@@ -24,11 +24,11 @@ namespace App.Core
         /// </summary>
         internal string DisplayName()
         {
-            if (PlistValueReader.ts(base.rootNode, StringResourceLoader.vn(119)) != null)
+            if (PlistValueReader.GetString(base.rootNode, StringResourceLoader.vn(119)) != null)
             {
-                return PlistValueReader.ts(base.rootNode, StringResourceLoader.vn(119));
+                return PlistValueReader.GetString(base.rootNode, StringResourceLoader.vn(119));
             }
-            return PlistValueReader.ts(base.rootNode, StringResourceLoader.vn(158));
+            return PlistValueReader.GetString(base.rootNode, StringResourceLoader.vn(158));
         }
 
         /// <summary>
@@ -47,7 +47,7 @@ namespace App.Core
 
         internal string ShortVersion()
         {
-            return PlistValueReader.ts(base.rootNode, StringResourceLoader.vn(183));
+            return PlistValueReader.GetString(base.rootNode, StringResourceLoader.vn(183));
         }
 
         /// <summary>
@@ -62,7 +62,7 @@ namespace App.Core
 
         internal string Copyright()
         {
-            return PlistValueReader.ts(base.rootNode, StringResourceLoader.vn(214));
+            return PlistValueReader.GetString(base.rootNode, StringResourceLoader.vn(214));
         }
 
         internal void SetCopyright(string value)
@@ -76,7 +76,7 @@ namespace App.Core
 
         internal string MinimumOsVersion()
         {
-            return PlistValueReader.ts(base.rootNode, StringResourceLoader.vn(251));
+            return PlistValueReader.GetString(base.rootNode, StringResourceLoader.vn(251));
         }
 
         internal void SetMinimumOsVersion(string value)

@@ -26,7 +26,7 @@ namespace App.Core
         /// </summary>
         internal PlistDocument(byte[] bytes)
         {
-            this.format = PlistValueReader.tr(bytes);
+            this.format = PlistValueReader.DetectFormat(bytes);
             MemoryStream memoryStream = new MemoryStream(bytes);
             this.rootNode = PList.Load(memoryStream);
         }
@@ -40,7 +40,7 @@ namespace App.Core
     {
         private const string BinaryHeader = "bplist";
 
-        internal static PListFormat tr(byte[] bytes)
+        internal static PListFormat DetectFormat(byte[] bytes)
         {
             if (bytes.Length >= BinaryHeader.Length && Encoding.ASCII.GetString(bytes, 0, BinaryHeader.Length) == BinaryHeader)
             {
@@ -60,36 +60,36 @@ namespace App.Core
             return value;
         }
 
-        internal static string ts(PNode rootNode, string key)
+        internal static string GetString(PNode rootNode, string key)
         {
             StringNode node = Value(rootNode, key) as StringNode;
             return node == null ? null : node.Value;
         }
 
-        internal static DateTime? tt(PNode rootNode, string key)
+        internal static DateTime? GetDate(PNode rootNode, string key)
         {
             DateNode node = Value(rootNode, key) as DateNode;
             return node == null ? (DateTime?)null : node.Value;
         }
 
-        internal static List<string> tv(PNode rootNode, string key)
+        internal static List<string> GetStringList(PNode rootNode, string key)
         {
             ArrayNode node = Value(rootNode, key) as ArrayNode;
             return node == null ? null : node.OfType<StringNode>().Select(item => item.Value).ToList();
         }
 
-        internal static List<byte[]> tw(PNode rootNode, string key)
+        internal static List<byte[]> GetDataList(PNode rootNode, string key)
         {
             ArrayNode node = Value(rootNode, key) as ArrayNode;
             return node == null ? null : node.OfType<DataNode>().Select(item => item.Value).ToList();
         }
 
-        internal static DictionaryNode tx(PNode rootNode, string key)
+        internal static DictionaryNode GetDictionary(PNode rootNode, string key)
         {
             return Value(rootNode, key) as DictionaryNode;
         }
 
-        internal static bool? ty(PNode rootNode, string key)
+        internal static bool? GetBool(PNode rootNode, string key)
         {
             BooleanNode node = Value(rootNode, key) as BooleanNode;
             return node == null ? (bool?)null : node.Value;

@@ -23,12 +23,12 @@ namespace App.Core
 
         internal string FormatVersion()
         {
-            return PlistValueReader.ts(base.rootNode, StringResourceLoader.vn(469));
+            return PlistValueReader.GetString(base.rootNode, StringResourceLoader.vn(469));
         }
 
         internal List<string> ProvisionedDevices()
         {
-            return PlistValueReader.tv(base.rootNode, StringResourceLoader.vn(488));
+            return PlistValueReader.GetStringList(base.rootNode, StringResourceLoader.vn(488));
         }
 
         /// <summary>
@@ -36,37 +36,37 @@ namespace App.Core
         /// </summary>
         internal DateTime? CreationDate()
         {
-            return PlistValueReader.tt(base.rootNode, StringResourceLoader.vn(543));
+            return PlistValueReader.GetDate(base.rootNode, StringResourceLoader.vn(543));
         }
 
         internal DictionaryNode Entitlements()
         {
-            return PlistValueReader.tx(base.rootNode, StringResourceLoader.vn(568));
+            return PlistValueReader.GetDictionary(base.rootNode, StringResourceLoader.vn(568));
         }
 
         internal List<byte[]> DeveloperCertificates()
         {
-            return PlistValueReader.tw(base.rootNode, StringResourceLoader.vn(593));
+            return PlistValueReader.GetDataList(base.rootNode, StringResourceLoader.vn(593));
         }
 
         internal DateTime? ExpirationDate()
         {
-            return PlistValueReader.tt(base.rootNode, StringResourceLoader.vn(636));
+            return PlistValueReader.GetDate(base.rootNode, StringResourceLoader.vn(636));
         }
 
         internal string Name()
         {
-            return PlistValueReader.ts(base.rootNode, StringResourceLoader.vn(665));
+            return PlistValueReader.GetString(base.rootNode, StringResourceLoader.vn(665));
         }
 
         internal string Uuid()
         {
-            return PlistValueReader.ts(base.rootNode, StringResourceLoader.vn(674));
+            return PlistValueReader.GetString(base.rootNode, StringResourceLoader.vn(674));
         }
 
         internal List<string> TeamIdentifiers()
         {
-            return PlistValueReader.tv(base.rootNode, StringResourceLoader.vn(691));
+            return PlistValueReader.GetStringList(base.rootNode, StringResourceLoader.vn(691));
         }
 
         /// <summary>
@@ -74,7 +74,7 @@ namespace App.Core
         /// </summary>
         internal Nullable<bool> IsXcodeManaged()
         {
-            return PlistValueReader.ty(base.rootNode, StringResourceLoader.vn(728));
+            return PlistValueReader.GetBool(base.rootNode, StringResourceLoader.vn(728));
         }
     }
 }

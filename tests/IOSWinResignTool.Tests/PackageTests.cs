@@ -80,21 +80,21 @@ namespace App.Core.Tests
             foreach (byte[] bytes in new[] { Binary(root), Encoding.UTF8.GetBytes(root.ToXmlPropertyList()) })
             {
                 PNode node = PList.Load(new MemoryStream(bytes));
-                Assert.Equal("value", PlistValueReader.ts(node, "text"));
-                Assert.Equal(date, PlistValueReader.tt(node, "date").Value.ToUniversalTime());
-                Assert.Equal(new[] { "a", "b" }, PlistValueReader.tv(node, "names"));
-                Assert.Equal(new byte[] { 7 }, PlistValueReader.tw(node, "blobs")[0]);
-                Assert.NotNull(PlistValueReader.tx(node, "dict"));
-                Assert.True(PlistValueReader.ty(node, "flag"));
-                Assert.Null(PlistValueReader.ts(node, "count"));
-                Assert.Null(PlistValueReader.ts(node, "flag"));
-                Assert.Null(PlistValueReader.tt(node, "text"));
-                Assert.Null(PlistValueReader.tv(node, "missing"));
-                Assert.Null(PlistValueReader.ty(node, "missing"));
+                Assert.Equal("value", PlistValueReader.GetString(node, "text"));
+                Assert.Equal(date, PlistValueReader.GetDate(node, "date").Value.ToUniversalTime());
+                Assert.Equal(new[] { "a", "b" }, PlistValueReader.GetStringList(node, "names"));
+                Assert.Equal(new byte[] { 7 }, PlistValueReader.GetDataList(node, "blobs")[0]);
+                Assert.NotNull(PlistValueReader.GetDictionary(node, "dict"));
+                Assert.True(PlistValueReader.GetBool(node, "flag"));
+                Assert.Null(PlistValueReader.GetString(node, "count"));
+                Assert.Null(PlistValueReader.GetString(node, "flag"));
+                Assert.Null(PlistValueReader.GetDate(node, "text"));
+                Assert.Null(PlistValueReader.GetStringList(node, "missing"));
+                Assert.Null(PlistValueReader.GetBool(node, "missing"));
             }
-            Assert.Equal(PListFormat.Binary, PlistValueReader.tr(Binary(root)));
-            Assert.Equal(PListFormat.Xml, PlistValueReader.tr(Encoding.UTF8.GetBytes(root.ToXmlPropertyList())));
-            Assert.Null(PlistValueReader.ts(new StringNode("value"), "text"));
+            Assert.Equal(PListFormat.Binary, PlistValueReader.DetectFormat(Binary(root)));
+            Assert.Equal(PListFormat.Xml, PlistValueReader.DetectFormat(Encoding.UTF8.GetBytes(root.ToXmlPropertyList())));
+            Assert.Null(PlistValueReader.GetString(new StringNode("value"), "text"));
         }
 
         [Fact]
