@@ -40,7 +40,7 @@ namespace App.Core
             set
             {
                 this.name = value;
-                this.ym(StringResourceLoader.vn(665));
+                this.OnPropertyChanged(StringResourceLoader.vn(665));
             }
         }
         
@@ -53,7 +53,7 @@ namespace App.Core
             set
             {
                 this.bundleId = value;
-                this.ym(StringResourceLoader.vn(2028));
+                this.OnPropertyChanged(StringResourceLoader.vn(2028));
             }
         }
         
@@ -66,7 +66,7 @@ namespace App.Core
             set
             {
                 this.status = value;
-                this.ym(StringResourceLoader.vn(2045));
+                this.OnPropertyChanged(StringResourceLoader.vn(2045));
             }
         }
         
@@ -79,7 +79,7 @@ namespace App.Core
             set
             {
                 this.resignDate = value;
-                this.ym(StringResourceLoader.vn(2058));
+                this.OnPropertyChanged(StringResourceLoader.vn(2058));
             }
         }
         
@@ -92,7 +92,7 @@ namespace App.Core
             set
             {
                 this.expiredDate = value;
-                this.ym(StringResourceLoader.vn(2079));
+                this.OnPropertyChanged(StringResourceLoader.vn(2079));
             }
         }
         
@@ -105,7 +105,7 @@ namespace App.Core
             set
             {
                 this.remark = value;
-                this.ym(StringResourceLoader.vn(2102));
+                this.OnPropertyChanged(StringResourceLoader.vn(2102));
             }
         }
         
@@ -118,7 +118,7 @@ namespace App.Core
             set
             {
                 this.org = value;
-                this.ym(StringResourceLoader.vn(2115));
+                this.OnPropertyChanged(StringResourceLoader.vn(2115));
             }
         }
         
@@ -131,7 +131,7 @@ namespace App.Core
             set
             {
                 this.manageId = value;
-                this.ym(StringResourceLoader.vn(2122));
+                this.OnPropertyChanged(StringResourceLoader.vn(2122));
             }
         }
         
@@ -169,7 +169,7 @@ namespace App.Core
             }
         }
 
-        private void ym(string propertyName)
+        private void OnPropertyChanged(string propertyName)
         {
             PropertyChangedEventHandler handler = this.propertyChanged;
             if (handler != null)
