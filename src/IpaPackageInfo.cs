@@ -37,7 +37,7 @@ namespace App.Core
         /// </summary>
         internal IpaPackageInfo(string ipaFilePath)
         {
-            this.xz(ipaFilePath);
+            this.Read(ipaFilePath);
         }
 
         internal IpaPackageInfo()
@@ -51,7 +51,7 @@ namespace App.Core
         /// <summary>
         /// Reads Payload/&lt;name&gt;.app/Info.plist and Payload/&lt;name&gt;.app/embedded.mobileprovision.
         /// </summary>
-        private void xz(string ipaFilePath)
+        private void Read(string ipaFilePath)
         {
             this.zipFile = ZipFile.Read(ipaFilePath);
             foreach (ZipEntry entry in this.zipFile)
