@@ -27,8 +27,7 @@ namespace App.Core
         internal Pkcs7Envelope(byte[] bytes)
         {
             this.asn1Object = Asn1Object.FromByteArray(bytes);
-            byte[] byteContent = uo(this.asn1Object);
-            this.profile = new ProvisionProfile(byteContent);
+            this.profile = new ProvisionProfile(SignedContent(this.asn1Object));
         }
 
         internal ProvisionProfile Payload()
@@ -40,7 +39,7 @@ namespace App.Core
         /// The bytes that the CMS SignedData carries, where its content type is PKCS#7 data;
         /// else null.
         /// </summary>
-        internal static byte[] uo(Asn1Object asn1Object)
+        internal static byte[] SignedContent(Asn1Object asn1Object)
         {
             CmsSignedData signedData = new CmsSignedData(asn1Object.GetEncoded());
             if (signedData.SignedContentType.Id != Pkcs7DataOid)

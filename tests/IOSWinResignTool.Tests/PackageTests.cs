@@ -62,7 +62,7 @@ namespace App.Core.Tests
         {
             Assert.Equal(new[] { "TEAM1" }, new Pkcs7Envelope(Profile("TEAM1")).Payload().TeamIdentifiers());
             byte[] other = Signed(new byte[] { 1, 2, 3 }, "1.2.3.4");
-            Assert.Null(Pkcs7Envelope.uo(Asn1Object.FromByteArray(other)));
+            Assert.Null(Pkcs7Envelope.SignedContent(Asn1Object.FromByteArray(other)));
         }
 
         [Fact]
