@@ -36,7 +36,7 @@ namespace App.Core
 		public static void Main()
 		{
 			RuntimeHelpers.RunClassConstructor(typeof(AssemblyResolver).TypeHandle);
-			NativeMethods.zf();
+			NativeMethods.ExitIfDebuggerAttached();
 			LicenseApp app = new LicenseApp();
 			app.InitializeComponent();
 			app.Run();

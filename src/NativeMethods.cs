@@ -75,7 +75,7 @@ namespace App.Core
         /// <summary>
         /// The start-up check, run once: ends the program when a debugger is attached to it.
         /// </summary>
-        internal static void zf()
+        internal static void ExitIfDebuggerAttached()
         {
             if (isChecked)
             {
