@@ -8,12 +8,12 @@ namespace App.Core
     internal sealed partial class DownloadService
     {
         /// <summary>
-        /// Computed once when the type initializes. Later changes to what vp() returns are not
-        /// picked up.
+        /// Computed once when the type initializes. Later changes to what BaseDirectory() returns
+        /// are not picked up.
         /// </summary>
-        private static string storagePath = Path.Combine(vp(), StringResourceLoader.vn(1381));
+        private static string storagePath = Path.Combine(BaseDirectory(), StringResourceLoader.vn(1381));
 
-        internal static string vp()
+        internal static string BaseDirectory()
         {
             return AppDomain.CurrentDomain.BaseDirectory;
         }

@@ -96,7 +96,7 @@ namespace App.Core
         /// <summary>
         /// Reading this triggers DownloadService's type initialization.
         /// </summary>
-        internal static string infoPlistPath = Path.Combine(DownloadService.vp(), StringResourceLoader.vn(1951));
+        internal static string infoPlistPath = Path.Combine(DownloadService.BaseDirectory(), StringResourceLoader.vn(1951));
         
         /// <summary>
         /// One shared Random. Random is not thread-safe, so concurrent use needs external locking.
