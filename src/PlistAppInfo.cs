@@ -39,9 +39,9 @@ namespace App.Core
         {
             if (base.rootNode is DictionaryNode)
             {
-                StringNode value2 = new StringNode(value);
-                ((DictionaryNode)base.rootNode)[StringResourceLoader.vn(119)] = value2;
-                ((DictionaryNode)base.rootNode)[StringResourceLoader.vn(158)] = value2;
+                StringNode node = new StringNode(value);
+                ((DictionaryNode)base.rootNode)[StringResourceLoader.vn(119)] = node;
+                ((DictionaryNode)base.rootNode)[StringResourceLoader.vn(158)] = node;
             }
         }
 
@@ -56,8 +56,7 @@ namespace App.Core
         /// </summary>
         internal void SetShortVersion(string value)
         {
-            StringNode value2 = new StringNode(value);
-            ((DictionaryNode)base.rootNode)[StringResourceLoader.vn(183)] = value2;
+            ((DictionaryNode)base.rootNode)[StringResourceLoader.vn(183)] = new StringNode(value);
         }
 
         internal string Copyright()
@@ -69,8 +68,7 @@ namespace App.Core
         {
             if (base.rootNode is DictionaryNode)
             {
-                StringNode value2 = new StringNode(value);
-                ((DictionaryNode)base.rootNode)[StringResourceLoader.vn(214)] = value2;
+                ((DictionaryNode)base.rootNode)[StringResourceLoader.vn(214)] = new StringNode(value);
             }
         }
 
@@ -83,8 +81,7 @@ namespace App.Core
         {
             if (base.rootNode is DictionaryNode)
             {
-                StringNode value2 = new StringNode(value);
-                ((DictionaryNode)base.rootNode)[StringResourceLoader.vn(251)] = value2;
+                ((DictionaryNode)base.rootNode)[StringResourceLoader.vn(251)] = new StringNode(value);
             }
         }
     }
