@@ -34,8 +34,8 @@ namespace App.Core
         /// </summary>
         static ResourceCache()
         {
-            maxValue = 2147483647;
-            minValue = -2147483648;
+            maxValue = int.MaxValue;
+            minValue = int.MinValue;
             inputBuffer = new MemoryStream(0);
             outputBuffer = new MemoryStream(0);
             syncRoot = new object();
