@@ -91,7 +91,7 @@ namespace App.Core
 		private void OnCopyMachineCode(object sender, RoutedEventArgs e)
 		{
 			Clipboard.SetText(DownloadService.vx());
-			MessageBoxResult messageBoxResult = MessageBox.Show("The program will save machine code to clipboard");
+			MessageBox.Show("The program will save machine code to clipboard");
 			this.Close();
 		}
 
