@@ -1,8 +1,3 @@
-using Ionic;
-using Ionic.Zip;
-using PListNet.Nodes;
-using System;
-
 namespace App.Core
 {
     using Ionic.Zip;

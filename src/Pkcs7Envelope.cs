@@ -1,7 +1,3 @@
-using Org.BouncyCastle.Asn1;
-using Org.BouncyCastle.Cms;
-using PListNet.Nodes;
-
 namespace App.Core
 {
     using Org.BouncyCastle.Asn1;

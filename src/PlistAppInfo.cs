@@ -1,6 +1,3 @@
-using PListNet.Nodes;
-using System.Security.AccessControl;
-
 namespace App.Core
 {
     using PListNet.Nodes;

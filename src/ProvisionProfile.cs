@@ -1,8 +1,3 @@
-using PListNet;
-using PListNet.Nodes;
-using System;
-using System.Collections.Generic;
-
 namespace App.Core
 {
     using System;
